@@ -397,8 +397,8 @@ namespace LightsOut
 
 			world=null;
 			world = new bool[w, h];
-			// A cell starts lit when rnd.Next(100), which runs from 0 to 99, exceeds bias. Easy
-			// (75) lights 24 in 100, Normal (50) lights 49 and Hard (25) lights 74.
+			// A cell is pressed when rnd.Next(100), which runs from 0 to 99, exceeds bias. Easy
+			// (75) presses 24 in 100, Normal (50) presses 49 and Hard (25) presses 74.
 			int bias = 75;
 
 			// Easy is the fallback when neither other level is checked.
@@ -407,12 +407,12 @@ namespace LightsOut
 
 			Random rnd = new Random();
 			for (int i = 0; i < w; i++){
-				// Each cell gets its random value first, then its four neighbours are flipped. A
-				// neighbour not yet visited is overwritten when its turn comes, so only flips of
-				// cells above and to the left remain.
+				// A pressed cell switches itself and its four neighbours as a click does, so clicks
+				// can always switch the board off.
 				for (int j = 0; j < h; j++)
 				{
-				set(rnd.Next(100) > bias,i,j);
+				if (rnd.Next(100) <= bias) continue;
+				set(!get(i,j),i,j);
 				set(!get(i-1,j),i-1,j);
 				set(!get(i+1,j),i+1,j);
 				set(!get(i,j-1),i,j-1);
