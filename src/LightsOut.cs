@@ -467,7 +467,7 @@ namespace LightsOut
 
 			// create authors name
 			System.Drawing.Font drawFont = new System.Drawing.Font(FontFamily.GenericMonospace,8f);
-			System.Drawing.Rectangle cRect = new System.Drawing.Rectangle(0,0,this.Width,this.Height);
+			System.Drawing.Rectangle cRect = new System.Drawing.Rectangle(0,0,this.ClientSize.Width,this.ClientSize.Height);
 			System.Drawing.StringFormat strFormat = new System.Drawing.StringFormat();
 
 			strFormat.Alignment=System.Drawing.StringAlignment.Center;
