@@ -312,7 +312,7 @@ namespace LightsOut
 		private void Form1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// Clicks in the centring margins are ignored.
-			if((e.X<xOffset)||(e.Y<yOffset)||(e.X>this.ClientSize.Width-xOffset)||(e.Y>this.ClientSize.Height-yOffset))return;
+			if((e.X<xOffset)||(e.Y<yOffset)||(e.X>=xOffset+cellSize*h)||(e.Y>=yOffset+cellSize*w))return;
 			
 			//Afkor valtoztatnak a szomszedok?
 			int j=Math.Max(e.X-xOffset,0)/cellSize;
@@ -432,6 +432,7 @@ namespace LightsOut
 				m_bmpOffscreen.Width != this.ClientSize.Width ||
 				m_bmpOffscreen.Height != this.ClientSize.Height)
 			{
+				if(m_bmpOffscreen != null) m_bmpOffscreen.Dispose();
 				m_bmpOffscreen = new Bitmap(this.ClientSize.Width,this.ClientSize.Height);
 			}
 
@@ -441,6 +442,8 @@ namespace LightsOut
 			grfx.Clear(cellColor);
 
 			// draw the board
+			SolidBrush bulbBrush = new SolidBrush(bulbColor);
+			Pen gridPen = new Pen(gridColor);
 			for (int y = 0; y < w; y++)
 			{
 				for (int x = 0; x < h; x++)
@@ -449,7 +452,7 @@ namespace LightsOut
 					// filled.
 					if (get(y,x))
 						grfx.FillRectangle(
-							new SolidBrush(bulbColor),
+							bulbBrush,
 							xOffset + x * cellSize, 
 							yOffset + y * cellSize,
 							cellSize,
@@ -457,13 +460,15 @@ namespace LightsOut
 			
 					// The outline is drawn after the fill so lit cells keep their grid line.
 					grfx.DrawRectangle(
-						new Pen(gridColor) ,
+						gridPen ,
 						xOffset + x * cellSize, 
 						yOffset + y * cellSize,
 						cellSize,
 						cellSize);
 				}
 			}
+			bulbBrush.Dispose();
+			gridPen.Dispose();
 
 			// create authors name
 			System.Drawing.Font drawFont = new System.Drawing.Font(FontFamily.GenericMonospace,8f);
@@ -473,17 +478,20 @@ namespace LightsOut
 			strFormat.Alignment=System.Drawing.StringAlignment.Center;
 			strFormat.LineAlignment=System.Drawing.StringAlignment.Far;
 
-			grfx.DrawString("games.example",drawFont,new System.Drawing.SolidBrush(System.Drawing.Color.Blue),cRect,strFormat);
+			grfx.DrawString("games.example",drawFont,System.Drawing.Brushes.Blue,cRect,strFormat);
 
 			// create moves counter
+			drawFont.Dispose();
 			drawFont = new System.Drawing.Font(FontFamily.GenericMonospace,10f,FontStyle.Bold);
 			// The same StringFormat is reused, so both alignments are reset for the top-left move
 			// counter.
 			strFormat.Alignment=System.Drawing.StringAlignment.Near;
 			strFormat.LineAlignment=System.Drawing.StringAlignment.Near;
 
-			grfx.DrawString(moves.ToString(),drawFont,new System.Drawing.SolidBrush(System.Drawing.Color.Blue),cRect,strFormat);
+			grfx.DrawString(moves.ToString(),drawFont,System.Drawing.Brushes.Blue,cRect,strFormat);
 			
+			drawFont.Dispose();
+			strFormat.Dispose();
 			grfx.Dispose();
 		}
 
