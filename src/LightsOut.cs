@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace LightsOut
 {
 	/// <summary>
-	/// Game window. world holds the lights as [row, column]; w is the row count and h the column
-	/// count, so cell (i, j) is drawn at xOffset + j*cellSize, yOffset + i*cellSize.
+	/// Game window. world holds the lights as [row, column], rows by columns, so cell (i, j) is
+	/// drawn at xOffset + j*cellSize, yOffset + i*cellSize.
 	/// </summary>
 	public class LightsOut : System.Windows.Forms.Form
 	{
@@ -44,8 +44,8 @@ namespace LightsOut
 		private BoardSize boardSize=BoardSize.x5;
 
 		private bool[,] world = null;
-		private int w;
-		private int h;
+		private int rows;
+		private int columns;
 		private int cellSize;
 		private int xOffset;
 		private int yOffset;
@@ -312,7 +312,7 @@ namespace LightsOut
 		private void Form1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// Clicks in the centring margins are ignored.
-			if((e.X<xOffset)||(e.Y<yOffset)||(e.X>=xOffset+cellSize*h)||(e.Y>=yOffset+cellSize*w))return;
+			if((e.X<xOffset)||(e.Y<yOffset)||(e.X>=xOffset+cellSize*columns)||(e.Y>=yOffset+cellSize*rows))return;
 			
 			//Afkor valtoztatnak a szomszedok?
 			int j=Math.Max(e.X-xOffset,0)/cellSize;
@@ -346,10 +346,9 @@ namespace LightsOut
 				this.ClientSize.Width/240*minCellSize,
 				this.ClientSize.Height/240*minCellSize),minCellSize);
 			// Fill-window layout: cellSize grows by 13 for each whole 240 pixels of the smaller
-			// side and is never below 13. At 240x268 that gives 13, so h = 18 columns and w = 20
-			// rows. The fixed sizes below replace these values.
-			h = this.ClientSize.Width / cellSize;
-			w = this.ClientSize.Height / cellSize;
+			// side and is never below 13. At 240x268 that gives 13, so 18 columns and 20 rows. The fixed sizes below replace these values.
+			columns = this.ClientSize.Width / cellSize;
+			rows = this.ClientSize.Height / cellSize;
 
 			//set the boardsize
 			switch(this.boardSize)
@@ -358,45 +357,45 @@ namespace LightsOut
 					cellSize = Math.Min(this.ClientSize.Width, this.ClientSize.Height) / 3;
 					// Portrait windows get 2 columns and 3 rows, and landscape ones get 3 columns
 					// and 2 rows, so the 3-cell side runs along the longer edge.
-					if(this.ClientSize.Width<this.ClientSize.Height){h=2;w=3;}
-					else{h=3;w=2;}
+					if(this.ClientSize.Width<this.ClientSize.Height){columns=2;rows=3;}
+					else{columns=3;rows=2;}
 					break;			
 				case(BoardSize.x3): 
 					cellSize = Math.Min(this.ClientSize.Width, this.ClientSize.Height) / 3;
-					h = w = 3;
+					columns = rows = 3;
 					break;			
 				case(BoardSize.x4): 
 					cellSize = Math.Min(this.ClientSize.Width, this.ClientSize.Height) / 4;
-					h = w = 4;
+					columns = rows = 4;
 					break;			
 				case(BoardSize.x5): 
 					cellSize = Math.Min(this.ClientSize.Width, this.ClientSize.Height) / 5;
-					h = w = 5;
+					columns = rows = 5;
 					break;			
 				case(BoardSize.x6): 
 					cellSize = Math.Min(this.ClientSize.Width, this.ClientSize.Height) / 6;
-					h = w = 6;
+					columns = rows = 6;
 					break;			
 				case(BoardSize.x7): 
 					cellSize = Math.Min(this.ClientSize.Width, this.ClientSize.Height) / 7;
-					h = w = 7;
+					columns = rows = 7;
 					break;			
 				case(BoardSize.x8): 
 					cellSize = Math.Min(this.ClientSize.Width, this.ClientSize.Height) / 8;
-					h = w = 8;
+					columns = rows = 8;
 					break;			
 				case(BoardSize.x9): 
 					cellSize = Math.Min(this.ClientSize.Width, this.ClientSize.Height) / 9;
-					h = w = 9;
+					columns = rows = 9;
 					break;
 			}
 			// Centres the board. At 240x268 with 5x5, cellSize is 48, so xOffset is 0 and yOffset
 			// is 14.
-			xOffset = (this.ClientSize.Width - cellSize * h) / 2;
-			yOffset = (this.ClientSize.Height - cellSize * w) / 2;
+			xOffset = (this.ClientSize.Width - cellSize * columns) / 2;
+			yOffset = (this.ClientSize.Height - cellSize * rows) / 2;
 
 			world=null;
-			world = new bool[w, h];
+			world = new bool[rows, columns];
 			// A cell is pressed when rnd.Next(100), which runs from 0 to 99, exceeds bias. Easy
 			// (75) presses 24 in 100, Normal (50) presses 49 and Hard (25) presses 74.
 			int bias = 75;
@@ -406,10 +405,10 @@ namespace LightsOut
 			if (hardMenuItem.Checked == true) bias = 25;
 
 			Random rnd = new Random();
-			for (int i = 0; i < w; i++){
+			for (int i = 0; i < rows; i++){
 				// A pressed cell switches itself and its four neighbours as a click does, so clicks
 				// can always switch the board off.
-				for (int j = 0; j < h; j++)
+				for (int j = 0; j < columns; j++)
 				{
 				if (rnd.Next(100) <= bias) continue;
 				set(!get(i,j),i,j);
@@ -444,9 +443,9 @@ namespace LightsOut
 			// draw the board
 			SolidBrush bulbBrush = new SolidBrush(bulbColor);
 			Pen gridPen = new Pen(gridColor);
-			for (int y = 0; y < w; y++)
+			for (int y = 0; y < rows; y++)
 			{
-				for (int x = 0; x < h; x++)
+				for (int x = 0; x < columns; x++)
 				{
 					// Unlit cells keep the cellColor background from Clear; only lit ones are
 					// filled.
