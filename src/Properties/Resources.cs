@@ -21,8 +21,7 @@ namespace LightsOut.Properties {
                 // Created on first access and cached. The base name must match the embedded
                 // resource's name, or lookups find nothing.
                 if ((_resMgr == null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("LightsOut.Properties.Resources", typeof(Resources).Assembly);
-                    _resMgr = temp;
+                    _resMgr = new global::System.Resources.ResourceManager("LightsOut.Properties.Resources", typeof(Resources).Assembly);
                 }
                 return _resMgr;
             }
