@@ -346,7 +346,8 @@ namespace LightsOut
 				this.ClientSize.Width/240*minCellSize,
 				this.ClientSize.Height/240*minCellSize),minCellSize);
 			// Fill-window layout: cellSize grows by 13 for each whole 240 pixels of the smaller
-			// side and is never below 13. At 240x268 that gives 13, so 18 columns and 20 rows. The fixed sizes below replace these values.
+			// side and is never below 13. At 240x268 that gives 13, so 18 columns and 20 rows. The
+			// fixed sizes below replace these values.
 			columns = this.ClientSize.Width / cellSize;
 			rows = this.ClientSize.Height / cellSize;
 
